@@ -1,9 +1,36 @@
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Woordenboek.Tests
 {
+	/// <summary>
+	/// The main window, driven through its own controls and menu as a user drives it.
+	/// </summary>
 	public class HoofdSchermTests
 	{
+		private static void Zoek(Form scherm, string woord)
+		{
+			scherm.Controls["invoerVeld"].Text = woord;
+			((Button)scherm.Controls["okKnop"]).PerformClick();
+		}
+
+		private static string Uitvoer(Form scherm)
+		{
+			return scherm.Controls["uitvoerVeld"].Text;
+		}
+
+		private static string Melding(Form scherm)
+		{
+			return ((StatusBar)scherm.Controls["statusBar"]).Panels[0].Text;
+		}
+
+		/// <summary>Bestand > Instellingen > Voorkeuren.</summary>
+		private static Menu Voorkeuren(Form scherm)
+		{
+			return scherm.Menu.MenuItems[0].MenuItems[3].MenuItems[0];
+		}
+
 		[Fact]
 		public void StartNeemtDeRichtingUitDeArgumentenOfAndersUitHetRegister()
 		{
@@ -18,6 +45,59 @@ namespace Woordenboek.Tests
 			using (HoofdScherm scherm = new HoofdScherm("xx", "yy"))
 			{
 				Assert.Equal("Woordenboek FR - NL", scherm.Text);
+			}
+		}
+
+		[Fact]
+		public void OpzoekenToontDeBetekenissenMetGenusEnFrequentieNaarKeuze()
+		{
+			Omgeving.NieuwRegister();
+			using (HoofdScherm scherm = new HoofdScherm("nl", "fr"))
+			{
+				scherm.Show();
+				Zoek(scherm, "bank");
+				Assert.Equal("1. banc (m)\r\n2. banque (f)", Uitvoer(scherm));
+				Assert.Equal("", Melding(scherm));
+
+				// Both options redo the lookup.
+				Voorkeuren(scherm).MenuItems[2].PerformClick();
+				Assert.Equal("1. banc\r\n2. banque", Uitvoer(scherm));
+				Voorkeuren(scherm).MenuItems[3].PerformClick();
+				Assert.Equal("1. banc [3]\r\n2. banque [2]", Uitvoer(scherm));
+
+				Zoek(scherm, "bankje");
+				Assert.Equal("", Uitvoer(scherm));
+				Assert.Equal("Niets gevonden voor \"bankje\" (sorry)", Melding(scherm));
+
+				Zoek(scherm, "");
+				Assert.Equal("Geef een woord in", Melding(scherm));
+			}
+		}
+
+		[Fact]
+		public void WildcardsGevenEenTrefferOfDeKeuzelijst()
+		{
+			Omgeving.NieuwRegister();
+			using (HoofdScherm scherm = new HoofdScherm("nl", "fr"))
+			{
+				scherm.Show();
+				ComboBox keuzelijst = (ComboBox)scherm.Controls["selectieVeld"];
+				MenuItem leegmaken = scherm.Menu.MenuItems[1].MenuItems[3];
+
+				Zoek(scherm, "be_");
+				Assert.Equal("bed", scherm.Controls["invoerVeld"].Text);
+				Assert.Equal("lit (m)", Uitvoer(scherm));
+				Assert.False(keuzelijst.Visible);
+
+				Zoek(scherm, "ba*");
+				Assert.True(keuzelijst.Visible);
+				Assert.Equal(new object[] { "bad", "bal", "bank" }, keuzelijst.Items.Cast<object>().ToArray());
+				Assert.Equal("bain (m)", Uitvoer(scherm));
+
+				// A leading wildcard searches every letter list.
+				leegmaken.PerformClick();
+				Zoek(scherm, "*k");
+				Assert.Equal(new object[] { "bank", "boek" }, keuzelijst.Items.Cast<object>().ToArray());
 			}
 		}
 	}
