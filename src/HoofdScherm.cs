@@ -1220,7 +1220,7 @@ namespace Woordenboek {
 		}
 
 		private void invoerItem_Click(object sender, System.EventArgs e) {
-			if(Clipboard.GetDataObject().GetDataPresent(DataFormats.StringFormat)) {
+			if(Clipboard.ContainsText()) {
 				invoerVeld.Text = Clipboard.GetDataObject().GetData(DataFormats.Text).ToString();
 			}
 		}
@@ -1230,7 +1230,7 @@ namespace Woordenboek {
 		/// and copy only when there is output.
 		/// </summary>
 		private void bewerkenMenu_Select(object sender, System.EventArgs e) {
-			if(Clipboard.GetDataObject().GetDataPresent(DataFormats.StringFormat)) {
+			if(Clipboard.ContainsText()) {
 				invoerItem.Enabled = true;
 			}
 			else {

@@ -100,5 +100,32 @@ namespace Woordenboek.Tests
 				Assert.Equal(new object[] { "bank", "boek" }, keuzelijst.Items.Cast<object>().ToArray());
 			}
 		}
+
+		[Fact]
+		public void BewerkenKopieertDeVertalingEnPlaktZeAlsInvoer()
+		{
+			Omgeving.NieuwRegister();
+			using (HoofdScherm scherm = new HoofdScherm("nl", "fr"))
+			{
+				scherm.Show();
+				MenuItem bewerken = scherm.Menu.MenuItems[1];
+				Clipboard.Clear();
+				bewerken.PerformSelect();
+				Assert.False(bewerken.MenuItems[0].Enabled);
+				Assert.False(bewerken.MenuItems[1].Enabled);
+
+				Zoek(scherm, "bed");
+				bewerken.PerformSelect();
+				bewerken.MenuItems[1].PerformClick();
+				bewerken.MenuItems[3].PerformClick();
+				Assert.Equal("", scherm.Controls["invoerVeld"].Text);
+				Assert.Equal("", Uitvoer(scherm));
+
+				bewerken.PerformSelect();
+				Assert.True(bewerken.MenuItems[0].Enabled);
+				bewerken.MenuItems[0].PerformClick();
+				Assert.Equal("lit (m)", scherm.Controls["invoerVeld"].Text);
+			}
+		}
 	}
 }
