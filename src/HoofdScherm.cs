@@ -146,6 +146,9 @@ namespace Woordenboek {
 				this.TopMost = false;
 				voorgrondItem.Checked = false;
 			}
+
+			// Mono raises no SizeChanged when the window first shows, so the layout runs once here.
+			HoofdScherm_SizeChanged(this, EventArgs.Empty);
 		}
 
 		protected override void Dispose(bool disposing) {

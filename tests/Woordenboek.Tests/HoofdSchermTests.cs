@@ -127,5 +127,21 @@ namespace Woordenboek.Tests
 				Assert.Equal("lit (m)", scherm.Controls["invoerVeld"].Text);
 			}
 		}
+	
+		[Fact]
+		public void DeTaalkeuzeStaatBijDeStartBovenDeStatusbalk()
+		{
+			Omgeving.NieuwRegister();
+			using (HoofdScherm scherm = new HoofdScherm("nl", "fr"))
+			{
+				scherm.Show();
+				Application.DoEvents();
+				Control taalPaneel = scherm.Controls["taalPaneel"];
+				Control richting = taalPaneel.Controls["vertaalrichtingVeld"];
+				Assert.InRange(taalPaneel.Top, 0, scherm.ClientSize.Height);
+				Assert.True(taalPaneel.Top + richting.Bottom <= scherm.Controls["statusBar"].Top);
+				Assert.Equal("Nederlands -> Frans", richting.Text);
+			}
+		}
 	}
 }
