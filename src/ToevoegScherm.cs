@@ -63,12 +63,10 @@ namespace Woordenboek
 			this.brontaal = brontaal;
 			this.doeltaal = doeltaal;
 			this.schermtaal = schermtaal;
-			// The designer already sets TopMost, so this line adds nothing when voorgrond is true.
-			if (voorgrond) { TopMost = true; }
+			TopMost = voorgrond;
 			invoerVeld.Text = invoer;
-			// For "nl" nothing is refreshed here, so the title and direction label keep their
-			// designer texts.
-			if (schermtaal != "nl") { SetSchermtaal(schermtaal); }
+			// Also for "nl": this refreshes the title, the direction label and the menu checks.
+			SetSchermtaal(schermtaal);
 		}
 
 		/// <summary>
