@@ -130,6 +130,16 @@ namespace Woordenboek {
 				voorgrond = false;
 			}
 
+			waarde = register.GetValue("tikfouten", "False");
+
+			if(waarde == "True") {
+				tikfouten = true;
+				tikfoutenItem.Checked = true;
+			}
+			else {
+				tikfouten = false;
+			}
+
 			// The designer texts are already Dutch, so only other languages are applied.
 			// SetSchermtaal reads the field, which is already set by this point.
 			if(schermtaal != "nl") {

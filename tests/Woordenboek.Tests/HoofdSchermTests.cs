@@ -143,5 +143,27 @@ namespace Woordenboek.Tests
 				Assert.Equal("Nederlands -> Frans", richting.Text);
 			}
 		}
+	
+		[Fact]
+		public void VoorkeurenBlijvenBewaardVoorDeVolgendeStart()
+		{
+			Omgeving.NieuwRegister();
+			using (HoofdScherm scherm = new HoofdScherm("nl", "fr"))
+			{
+				Voorkeuren(scherm).MenuItems[0].PerformClick();
+				Voorkeuren(scherm).MenuItems[2].PerformClick();
+				Voorkeuren(scherm).MenuItems[3].PerformClick();
+				Voorkeuren(scherm).MenuItems[5].PerformClick();
+				Assert.False(scherm.TopMost);
+			}
+			using (HoofdScherm scherm = new HoofdScherm("xx", "yy"))
+			{
+				Assert.True(Voorkeuren(scherm).MenuItems[0].Checked);
+				Assert.False(Voorkeuren(scherm).MenuItems[2].Checked);
+				Assert.True(Voorkeuren(scherm).MenuItems[3].Checked);
+				Assert.False(Voorkeuren(scherm).MenuItems[5].Checked);
+				Assert.False(scherm.TopMost);
+			}
+		}
 	}
 }
