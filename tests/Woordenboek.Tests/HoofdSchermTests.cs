@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -163,6 +164,77 @@ namespace Woordenboek.Tests
 				Assert.True(Voorkeuren(scherm).MenuItems[3].Checked);
 				Assert.False(Voorkeuren(scherm).MenuItems[5].Checked);
 				Assert.False(scherm.TopMost);
+			}
+		}
+	
+		[Fact]
+		public void TaalkeuzeKeertDeRichtingOmEnBewaartZe()
+		{
+			Omgeving.NieuwRegister();
+			using (HoofdScherm scherm = new HoofdScherm("nl", "fr"))
+			{
+				scherm.Show();
+				Menu taalkeuze = scherm.Menu.MenuItems[2];
+				taalkeuze.MenuItems[0].PerformClick();
+				Assert.Equal("Woordenboek FR - NL", scherm.Text);
+				Assert.Equal("Frans -> Nederlands", scherm.Controls["taalPaneel"].Controls["vertaalrichtingVeld"].Text);
+				Assert.False(taalkeuze.MenuItems[2].Checked);
+				Assert.True(taalkeuze.MenuItems[9].Checked);
+				Assert.Equal("fr", new Register().GetValue("brontaal", ""));
+				Zoek(scherm, "chat");
+				Assert.Equal("kat (v)", Uitvoer(scherm));
+
+				taalkeuze.MenuItems[2].PerformClick();
+				Assert.Equal("Woordenboek NL - FR", scherm.Text);
+				Assert.True(taalkeuze.MenuItems[2].Checked);
+			}
+		}
+
+		[Fact]
+		public void SchermtaalZetDeOpschriftenEnWordtBewaard()
+		{
+			Omgeving.NieuwRegister();
+			using (HoofdScherm scherm = new HoofdScherm("nl", "fr"))
+			{
+				scherm.Menu.MenuItems[0].MenuItems[3].MenuItems[1].MenuItems[2].PerformClick();
+				Assert.Equal("Dictionary NL - FR", scherm.Text);
+				Assert.Equal("File", scherm.Menu.MenuItems[0].Text);
+				Assert.Equal("Look up >>", scherm.Controls["okKnop"].Text);
+				Assert.Equal("Dutch -> French", scherm.Controls["taalPaneel"].Controls["vertaalrichtingVeld"].Text);
+			}
+			using (HoofdScherm scherm = new HoofdScherm("xx", "yy"))
+			{
+				Menu schermtaal = scherm.Menu.MenuItems[0].MenuItems[3].MenuItems[1];
+				Assert.Equal("Dictionary NL - FR", scherm.Text);
+				Assert.True(schermtaal.MenuItems[2].Checked);
+
+				schermtaal.MenuItems[1].PerformClick();
+				Assert.Equal("Dictionnaire NL - FR", scherm.Text);
+				Assert.Equal("Fichier", scherm.Menu.MenuItems[0].Text);
+				schermtaal.MenuItems[0].PerformClick();
+				Assert.Equal("Woordenboek NL - FR", scherm.Text);
+				Assert.Equal("Bestand", scherm.Menu.MenuItems[0].Text);
+			}
+		}
+
+		[Fact]
+		public void EenNieuweGrootteLegtBeideVenstersOpnieuwUit()
+		{
+			Omgeving.NieuwRegister();
+			using (HoofdScherm scherm = new HoofdScherm("nl", "fr"))
+			{
+				scherm.Show();
+				scherm.Size = new Size(300, 400);
+				Assert.Equal(new Size(282, 232), scherm.Controls["uitvoerVeld"].Size);
+				Assert.Equal(new Point(203, 32), scherm.Controls["okKnop"].Location);
+				Assert.Equal(296, scherm.Controls["taalPaneel"].Top);
+			}
+			using (ToevoegScherm scherm = new ToevoegScherm("nl", "fr", "nl", true, ""))
+			{
+				scherm.Show();
+				scherm.Size = new Size(304, 300);
+				Assert.Equal(new Size(184, 124), scherm.Controls["uitvoerVeld"].Size);
+				Assert.Equal(196, scherm.Controls["opslaanKnop"].Top);
 			}
 		}
 	}

@@ -23,6 +23,9 @@ namespace Woordenboek.Tests
 				scherm.Controls["invoerVeld"].Text = "";
 				((Button)scherm.Controls["opslaanKnop"]).PerformClick();
 				Assert.Equal("Geef een woord en vertaling in!", ((StatusBar)scherm.Controls["statusBar"]).Panels[0].Text);
+
+				scherm.Menu.MenuItems[2].MenuItems[0].PerformClick();
+				Assert.Equal("Ingang toevoegen NL - FR", scherm.Text);
 			}
 			Assert.Equal(voordien, File.ReadAllText(letterlijst));
 		}
