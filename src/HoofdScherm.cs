@@ -136,9 +136,6 @@ namespace Woordenboek {
 				tikfouten = true;
 				tikfoutenItem.Checked = true;
 			}
-			else {
-				tikfouten = false;
-			}
 
 			// The designer texts are already Dutch, so only other languages are applied.
 			// SetSchermtaal reads the field, which is already set by this point.

@@ -128,7 +128,7 @@ namespace Woordenboek.Tests
 				Assert.Equal("lit (m)", scherm.Controls["invoerVeld"].Text);
 			}
 		}
-	
+
 		[Fact]
 		public void DeTaalkeuzeStaatBijDeStartBovenDeStatusbalk()
 		{
@@ -144,7 +144,7 @@ namespace Woordenboek.Tests
 				Assert.Equal("Nederlands -> Frans", richting.Text);
 			}
 		}
-	
+
 		[Fact]
 		public void VoorkeurenBlijvenBewaardVoorDeVolgendeStart()
 		{
@@ -166,7 +166,7 @@ namespace Woordenboek.Tests
 				Assert.False(scherm.TopMost);
 			}
 		}
-	
+
 		[Fact]
 		public void TaalkeuzeKeertDeRichtingOmEnBewaartZe()
 		{
