@@ -50,14 +50,17 @@ namespace Woordenboek
             if (frequentieWeergeven == false)
             {
                 // Each bracketed note is cut together with the one character before it, normally
-                // the separating space; a "[" at position 0 makes the Substring length -1 and
-                // throws.
+                // the separating space; a "[" at position 0 has none before it.
                 while (uitvoer.IndexOf("[") >= 0)
                 {
-                    // A "[" with no later "]" makes IndexOf("]") return -1, so the second
-                    // Substring starts at 0 and the loop can keep growing the string.
-                    uitvoer = uitvoer.Substring(0, (uitvoer.IndexOf("[") - 1)) +
-                        uitvoer.Substring((uitvoer.IndexOf("]") + 1));
+                    // The note ends at the first "]" after its "[", or else at the end of the text.
+                    int teVerwijderenGedeelteEindpositie = uitvoer.IndexOf("]", uitvoer.IndexOf("["));
+                    if (teVerwijderenGedeelteEindpositie < 0)
+                    {
+                        teVerwijderenGedeelteEindpositie = uitvoer.Length - 1;
+                    }
+                    uitvoer = uitvoer.Substring(0, Math.Max(uitvoer.IndexOf("[") - 1, 0)) +
+                        uitvoer.Substring(teVerwijderenGedeelteEindpositie + 1);
                 }
             }
 
@@ -65,22 +68,26 @@ namespace Woordenboek
             // met haakjes en wordt overgeslagen
             if (genusWeergeven == false)
             {
-                // A "(" with no ")" after it leaves the string with the "(" still in it, so this
-                // loop never ends.
                 while (uitvoer.IndexOf("(") >= 0)
                 {
                     int teVerwijderenGedeelteBeginpositie = uitvoer.IndexOf("(");
+                    // The note ends at the first ")" after its "(", or else at the end of the text.
+                    int teVerwijderenGedeelteEindpositie = uitvoer.IndexOf(")", teVerwijderenGedeelteBeginpositie);
+                    if (teVerwijderenGedeelteEindpositie < 0)
+                    {
+                        teVerwijderenGedeelteEindpositie = uitvoer.Length - 1;
+                    }
                     // At position 0 there is no leading space to cut, so everything up to and
                     // including the ")" is dropped instead.
                     if (teVerwijderenGedeelteBeginpositie == 0)
                     {
-                        uitvoer = uitvoer.Substring(uitvoer.IndexOf(")") + 1);
+                        uitvoer = uitvoer.Substring(teVerwijderenGedeelteEindpositie + 1);
                     }
                     else
                     {
                         // Ook dit deel van de string wegnemen: " (di), "
                         uitvoer = uitvoer.Substring(0, (uitvoer.IndexOf("(") - 1)) +
-                            uitvoer.Substring((uitvoer.IndexOf(")") + 1));
+                            uitvoer.Substring(teVerwijderenGedeelteEindpositie + 1);
                     }
                 }
             }

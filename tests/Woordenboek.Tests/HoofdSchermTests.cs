@@ -53,6 +53,7 @@ namespace Woordenboek.Tests
 		public void OpzoekenToontDeBetekenissenMetGenusEnFrequentieNaarKeuze()
 		{
 			Omgeving.NieuwRegister();
+			new Wegschrijver("nl", "fr", "nl").VoegtoeOfVervang("boei", "[zeevaart] bouée (f [2");
 			using (HoofdScherm scherm = new HoofdScherm("nl", "fr"))
 			{
 				scherm.Show();
@@ -72,6 +73,11 @@ namespace Woordenboek.Tests
 
 				Zoek(scherm, "");
 				Assert.Equal("Geef een woord in", Melding(scherm));
+
+				// A note in front and notes left open are cut as well.
+				Voorkeuren(scherm).MenuItems[3].PerformClick();
+				Zoek(scherm, "boei");
+				Assert.Equal("bouée", Uitvoer(scherm));
 			}
 		}
 
