@@ -35,6 +35,8 @@ namespace Woordenboek
                 // Without a resolver, no external DTDs or entities are fetched while the file is
                 // read.
                 xmlReader.XmlResolver = null;
+                // Whitespace between the entries of an indented file is not visited.
+                xmlReader.WhitespaceHandling = WhitespaceHandling.None;
                 // Skips the XML declaration and any leading whitespace, so reading starts at the
                 // root element.
                 xmlReader.MoveToContent();
@@ -87,6 +89,7 @@ namespace Woordenboek
             {
                 XmlTextReader xmlReader = new XmlTextReader(bestand);
                 xmlReader.XmlResolver = null;
+                xmlReader.WhitespaceHandling = WhitespaceHandling.None;
                 xmlReader.MoveToContent();
 
                 while (xmlReader.Read())

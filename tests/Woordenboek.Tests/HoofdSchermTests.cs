@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -84,7 +85,7 @@ namespace Woordenboek.Tests
 		[Fact]
 		public void WildcardsGevenEenTrefferOfDeKeuzelijst()
 		{
-			Omgeving.NieuwRegister();
+			Omgeving.SpringIn(Path.Combine(Omgeving.NieuwRegister(), "woordenlijsten", "nl_fr", "woordenlijst_b.xml"));
 			using (HoofdScherm scherm = new HoofdScherm("nl", "fr"))
 			{
 				scherm.Show();

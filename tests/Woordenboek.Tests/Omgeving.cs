@@ -28,5 +28,11 @@ namespace Woordenboek.Tests
 			new Register().SetValue("installatiemap", map);
 			return map;
 		}
+
+		/// <summary>Rewrites a word list as an XML editor saves it: one entry a line, indented.</summary>
+		public static void SpringIn(string bestand)
+		{
+			File.WriteAllText(bestand, File.ReadAllText(bestand).Replace("<ingang", "\n  <ingang").Replace("</woordenlijst>", "\n</woordenlijst>\n"));
+		}
 	}
 }

@@ -10,6 +10,7 @@ namespace Woordenboek.Tests
 		public void OpslaanSchrijftLetterlijstEnPersoonlijkeLijstEnVervangtEenBekendeIngang()
 		{
 			string map = Omgeving.NieuwRegister();
+			Omgeving.SpringIn(Path.Combine(map, "woordenlijsten", "nl_fr", "woordenlijst_b.xml"));
 			// As Opslaan in the add window calls it, twice for the same input.
 			new Wegschrijver("nl", "fr", "nl").VoegtoeOfVervang("boot", "bateau (m) [3]");
 			new Wegschrijver("nl", "fr", "nl").VoegtoeOfVervang("boot", "1. bateau (m) [3]; 2. navire (m) [2]");
