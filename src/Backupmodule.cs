@@ -143,6 +143,11 @@ namespace Woordenboek
                         // with null "invoer" are expected and are skipped further on.
                         xmlTextReader.MoveToElement();
 
+                        // A full table is doubled, so a list of any length fits.
+                        if (invulplaats == regels.GetLength(1))
+                        {
+                            regels = Taalpaar.Vergroot(regels);
+                        }
                         regels[0, invulplaats] = xmlTextReader.GetAttribute("invoer");
                         regels[1, invulplaats] = xmlTextReader.GetAttribute("uitvoer");
                         invulplaats++;

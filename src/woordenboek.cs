@@ -20,9 +20,9 @@ namespace Woordenboek
 
         public string[,] GetAlleIngangen(string eersteletter)
         {
-            int maximum = 10000; //maximum aantal ingangen
-            // Row 0 holds the headword from "invoer" and row 1 its translation from "uitvoer". One
-            // file holds at most 10000 entries.
+            int maximum = 10000; //beginaantal ingangen
+            // Row 0 holds the headword from "invoer" and row 1 its translation from "uitvoer". The
+            // table doubles whenever it is full.
             string[,] alleIngangen = new string[2, maximum];
             int index = 0;
 
@@ -46,6 +46,8 @@ namespace Woordenboek
                 while (xmlReader.Read())
                 {
                     xmlReader.MoveToElement();
+                    if (index == alleIngangen.GetLength(1))
+                        alleIngangen = Vergroot(alleIngangen);
                     alleIngangen[0, index] = xmlReader.GetAttribute("invoer");
                     alleIngangen[1, index] = xmlReader.GetAttribute("uitvoer");
                     index++;
@@ -78,7 +80,7 @@ namespace Woordenboek
         public string[] GetAlleStammen(string eersteletter)
         {
 
-            int maximum = 10000; //maximum aantal ingangen
+            int maximum = 10000; //beginaantal ingangen
             string[] alleStammen = new string[maximum];
             int index = 0;
 
@@ -95,6 +97,8 @@ namespace Woordenboek
                 while (xmlReader.Read())
                 {
                     xmlReader.MoveToElement();
+                    if (index == alleStammen.Length)
+                        Array.Resize(ref alleStammen, index * 2);
                     alleStammen[index] = xmlReader.GetAttribute("invoer");
                     index++;
                 }
@@ -119,7 +123,7 @@ namespace Woordenboek
 
         public string[] GetAlleStammen()
         {
-            int maximum = 100000; //maximum aantal ingangen
+            int maximum = 100000; //beginaantal ingangen
             int index = 0;
             string[] alleStammen = new string[maximum];
 
@@ -135,6 +139,9 @@ namespace Woordenboek
                 // marker are copied into the combined list.
                 for(int i = 0; stammen[i].Length > 0; i++)
                 {
+                    // One slot always stays free for the end marker.
+                    if (index + 1 == alleStammen.Length)
+                        Array.Resize(ref alleStammen, alleStammen.Length * 2);
                     alleStammen[index] = stammen[i];
                     index++;
                 }
@@ -143,6 +150,20 @@ namespace Woordenboek
             // The same empty-string end marker as in the single-letter lists.
             alleStammen[index] = "";
             return alleStammen;
+        }
+
+        /// <summary>
+        /// Returns a table of twice the length of the given one, which holds its entries in the same
+        /// places.
+        /// </summary>
+        public static string[,] Vergroot(string[,] tabel)
+        {
+            int lengte = tabel.GetLength(1);
+            string[,] groter = new string[2, lengte * 2];
+            // Array.Copy sees both tables as their rows laid end to end.
+            Array.Copy(tabel, 0, groter, 0, lengte);
+            Array.Copy(tabel, lengte, groter, lengte * 2, lengte);
+            return groter;
         }
     }
 
