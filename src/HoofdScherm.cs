@@ -778,7 +778,14 @@ namespace Woordenboek {
 						initModus = true;
 						selectieVeld.SelectedIndex = 0;
 						initModus = false;
-						meldingenPaneel.Text = "Meerdere zoekresultaten";
+						string bericht = "Meerdere zoekresultaten";
+						if(schermtaal == "fr") {
+							bericht = "Plusieurs résultats de recherche";
+						}
+						if(schermtaal == "en") {
+							bericht = "Multiple search results";
+						}
+						meldingenPaneel.Text = bericht;
 					}
 				}
 				else {
@@ -801,7 +808,7 @@ namespace Woordenboek {
 
 					meldingenPaneel.Text = bericht;
 				}
-				else {
+				else if(!lijstWeergeven) {
 					meldingenPaneel.Text = "";
 				}
 			}
