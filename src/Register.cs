@@ -48,7 +48,7 @@ namespace Woordenboek
 			string bestandsnaam;
 			// Yields e.g. <installatiemap>\woordenlijsten\nl_fr\woordenlijst_a.xml for nl, fr and
 			// letter a.
-			pad=new Register().GetPath() + "\\woordenlijsten\\" + brontaal + "_" + doeltaal + "\\";
+			pad=GetPath() + "\\woordenlijsten\\" + brontaal + "_" + doeltaal + "\\";
 			bestandsnaam=pad + "woordenlijst_" + eersteletter + ".xml";
 			return bestandsnaam;
 		}
