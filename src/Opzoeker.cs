@@ -144,10 +144,11 @@ namespace Woordenboek
 
             // 3. In het XML-bestand zoeken naar het woord
             string uitvoer = "";
+            XmlTextReader xmlTextReader = null;
             try
             {
                 // Een instantie maken van de XMLTextReader
-                XmlTextReader xmlTextReader = new XmlTextReader(lettersBestand);
+                xmlTextReader = new XmlTextReader(lettersBestand);
                 // Disabling the resolver keeps the reader from fetching external DTDs or entities
                 // named in the word file.
                 xmlTextReader.XmlResolver = null;
@@ -166,9 +167,6 @@ namespace Woordenboek
                         uitvoer = xmlTextReader.GetAttribute("uitvoer");
                     }
                 }
-
-                // De xml-betanden op het einde weer sluiten
-                xmlTextReader.Close();
             }
             catch (Exception ex)
             {
@@ -189,6 +187,14 @@ namespace Woordenboek
                         "on this pc.";
                 }
                 MessageBox.Show(foutmelding);
+            }
+            finally
+            {
+                // De xml-betanden op het einde weer sluiten
+                if (xmlTextReader != null)
+                {
+                    xmlTextReader.Close();
+                }
             }
 
             // Geeft de uitvoer terug

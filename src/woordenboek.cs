@@ -29,9 +29,10 @@ namespace Woordenboek
             Register register = new Register();
             string bestand = register.GetBestandsnaam(brontaal, doeltaal, eersteletter);
 
+            XmlTextReader xmlReader = null;
             try
             {
-                XmlTextReader xmlReader = new XmlTextReader(bestand);
+                xmlReader = new XmlTextReader(bestand);
                 // Without a resolver, no external DTDs or entities are fetched while the file is
                 // read.
                 xmlReader.XmlResolver = null;
@@ -52,7 +53,6 @@ namespace Woordenboek
                     alleIngangen[1, index] = xmlReader.GetAttribute("uitvoer");
                     index++;
                 }
-                xmlReader.Close();
             }
             catch (Exception ex)
             {
@@ -63,6 +63,11 @@ namespace Woordenboek
                 if (schermtaal == "en")
                     bericht = "ERROR:\r\n\r\nThe selected dictionary is not present on this pc.";
                 MessageBox.Show(bericht);
+            }
+            finally
+            {
+                if (xmlReader != null)
+                    xmlReader.Close();
             }
             
             // The slot just before the current index is overwritten with an empty string, which
@@ -87,9 +92,10 @@ namespace Woordenboek
             Register register = new Register();
             string bestand = register.GetBestandsnaam(brontaal, doeltaal, eersteletter);
 
+            XmlTextReader xmlReader = null;
             try
             {
-                XmlTextReader xmlReader = new XmlTextReader(bestand);
+                xmlReader = new XmlTextReader(bestand);
                 xmlReader.XmlResolver = null;
                 xmlReader.WhitespaceHandling = WhitespaceHandling.None;
                 xmlReader.MoveToContent();
@@ -102,7 +108,6 @@ namespace Woordenboek
                     alleStammen[index] = xmlReader.GetAttribute("invoer");
                     index++;
                 }
-                xmlReader.Close();
             }
             catch (Exception ex)
             {
@@ -112,6 +117,11 @@ namespace Woordenboek
                 if (schermtaal == "en")
                     bericht = "ERROR:\r\n\r\nThe selected dictionary is not present on this pc.";
                 MessageBox.Show(bericht);
+            }
+            finally
+            {
+                if (xmlReader != null)
+                    xmlReader.Close();
             }
 
             int laatsteinvoer = index - 1; // 1 element terug gaan
