@@ -66,10 +66,11 @@ namespace Woordenboek
                 // Als de bestandsnamen hetzelfde zijn blijven, de nieuwe naam genereren
                 if (savepad == savepad2)
                 {
-                    // Example: "C:\x\lijst.xml" with nl and fr becomes "C:\x\lijst_nl_fr.xml". A
-                    // path with no "." makes LastIndexOf return -1 and Substring throw.
+                    // Example: "C:\x\lijst.xml" with nl and fr becomes "C:\x\lijst_fr_nl.xml", the
+                    // direction this file holds. A path with no "." makes LastIndexOf return -1 and
+                    // Substring throw.
                     savepad2 = savepad.Substring(0, (savepad.LastIndexOf(".")))
-                        + "_" + brontaal + "_" + doeltaal + ".xml";
+                        + "_" + doeltaal + "_" + brontaal + ".xml";
                 }
 
                 // De twee bestanden exporteren en bestaande overschrijven
@@ -123,10 +124,11 @@ namespace Woordenboek
                 string[,] regels = new string[2, aantalWoorden];
                 int invulplaats = 0;
 
+                XmlTextReader xmlTextReader = null;
                 try
                 {
                     // Een instantie maken van de XmlTextReader
-                    XmlTextReader xmlTextReader = new XmlTextReader(openpad);
+                    xmlTextReader = new XmlTextReader(openpad);
                     xmlTextReader.XmlResolver = null;
                     // The language codes are taken from the attributes of the root element, which
                     // MoveToContent positions on.
@@ -152,24 +154,31 @@ namespace Woordenboek
                         regels[1, invulplaats] = xmlTextReader.GetAttribute("uitvoer");
                         invulplaats++;
                     }
-
-                    // De xml-betanden op het einde weer sluiten
-                    xmlTextReader.Close();
                 }
                 catch (Exception ex)
                 {
                     string foutmelding = "Fout bij het importeren.\r\n\r\n";
                     if (schermtaal == "fr")
                     {
-                        foutmelding = "Fout bij het importeren.\r\n\r\n";
+                        foutmelding = "Erreur pendant l'importation.\r\n\r\n";
                     }
 
                     if (schermtaal == "en")
                     {
-                        foutmelding = "Fout bij het importeren.\r\n\r\n";
+                        foutmelding = "Error while importing.\r\n\r\n";
                     }
 
                     MessageBox.Show(foutmelding + ex.ToString());
+                    // A list that could not be read whole is not written at all.
+                    return;
+                }
+                finally
+                {
+                    // De xml-betanden op het einde weer sluiten
+                    if (xmlTextReader != null)
+                    {
+                        xmlTextReader.Close();
+                    }
                 }
 
                 // Elk woordenpaar wegschrijven in het persoonlijke woordenboek
